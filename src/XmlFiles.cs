@@ -44,8 +44,7 @@ namespace AutoUpdate
         /// <returns></returns>
         public XmlNode FindNode(string xPath)
         {
-            XmlNode fNode = SelectSingleNode(xPath);
-            return fNode;
+            return SelectSingleNode(xPath);
         }
 
         /// <summary>
@@ -55,10 +54,9 @@ namespace AutoUpdate
         /// <returns></returns>
         public string GetNodeValue(string xPath)
         {
-            XmlNode fNode = SelectSingleNode(xPath);
             // SelectSingleNode returns null when no node matches, so a missing path throws
             // NullReferenceException here instead of returning null like FindNode.
-            return fNode.InnerText;
+            return SelectSingleNode(xPath).InnerText;
         }
 
         /// <summary>
@@ -69,8 +67,7 @@ namespace AutoUpdate
         public XmlNodeList GetNodeList(string xPath)
         {
             // Same rule: a path that matches nothing throws rather than giving an empty list.
-            XmlNodeList xNodeList = SelectSingleNode(xPath).ChildNodes;
-            return xNodeList;
+            return SelectSingleNode(xPath).ChildNodes;
         }
     }
 }
